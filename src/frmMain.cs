@@ -1,0 +1,200 @@
+namespace DNETC_runchecker;
+
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+public partial class frmMain
+{
+    private string sProgramWatch;
+    private string sBaseDir;
+    private bool bImport;
+
+    public frmMain()
+    {
+        this.Load += new EventHandler(frmMain_Load);
+        sProgramWatch = "dnetc_cl.exe";
+        sBaseDir = "c:\\dnetc\\";
+        bImport = false;
+
+        InitializeComponent();
+    }
+
+    private void Timer1_Tick(object sender, EventArgs e)
+    {
+        // Create local patch if it does not exist
+        if (!Directory.Exists(sBaseDir))
+        {
+            Directory.CreateDirectory(sBaseDir);
+        }
+
+        // Prepare exe dir to run dnetc_cl
+        string sExeDir = Path.Combine(sBaseDir, sProgramWatch);
+
+        // Убедимся что у нас есть флешка с dnetc.
+        // Мы не заботимся о чем-либо другом
+        string strUsbDrive = GetUsbDrive();
+        lblUsbDrive.Text = Operators.CompareString(strUsbDrive, "", false) == 0 ? "No thumb found" : strUsbDrive;
+        string sUSBDir;
+
+        if (File.Exists(sExeDir) & Operators.CompareString(strUsbDrive, "", false) != 0)
+        {
+            // Возьмем входные файлы из хранилища, для максимизации полезных результатов
+            if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")))
+            {
+                System.IO.File.Move(Path.Combine(strUsbDrive, "buff-in.r72"), Path.Combine(sBaseDir, "import.r72"));
+
+                if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")))
+                {
+                    File.Delete(Path.Combine(strUsbDrive, "buff-in.r72"));
+                }
+
+                // And move out
+                try
+                {
+                    if (File.Exists(Path.Combine(sBaseDir, "buff-out.r72")))
+                    {
+                        {
+                            int i = 0;
+                            while (true)
+                            {
+                                sUSBDir = Path.Combine(strUsbDrive, "buff-out" + (i > 0 ? "_" + Conversions.ToString(i) : "") + ".r72");
+                                if (!File.Exists(sUSBDir))
+                                {
+                                    System.IO.File.Move(Path.Combine(sBaseDir, "buff-out.r72"), sUSBDir);
+                                    break;
+                                }
+                                i = checked(i + 1);
+                            }
+
+                            i = default;
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("BUFF-OUT move: " + ex.Message);
+                }
+
+                // Move some logfiles too
+                try
+                {
+                    var withBlock = Directory.EnumerateFiles(sBaseDir, "*.log");
+                    foreach (string str in withBlock)
+                    {
+                        sUSBDir = Path.Combine(strUsbDrive, str.Substring(checked(str.LastIndexOf("\\") + 1)));
+                        File.Delete(sUSBDir);
+                        File.Move(str, sUSBDir);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("Move logfiles: " + ex.Message);
+                }
+
+                sUSBDir = null;
+
+                try
+                {
+                    FileVersionInfo verNow = FileVersionInfo.GetVersionInfo(sExeDir);
+                    FileVersionInfo verProposed = FileVersionInfo.GetVersionInfo(Path.Combine(strUsbDrive, sProgramWatch));
+
+                    if (string.Compare(verNow.FileVersion, verProposed.FileVersion) < 0)
+                    {
+                        Process[] processes = Process.GetProcessesByName(sProgramWatch.Replace(".exe", ""));
+                        for (int i = 0; i < processes.Length; i++)
+                        {
+                            processes[i].Kill();
+                        }
+                    }
+
+                    File.Delete(sExeDir);
+                    File.Move(Path.Combine(strUsbDrive, sProgramWatch), sExeDir);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("DNETC Version Check: " + ex.Message);
+                }
+
+                Console.Beep(3000, 5000);
+            }
+        }
+        else
+        {
+            if (File.Exists(Path.Combine(sBaseDir, "import.r72")) & !bImport)
+            {
+                // dnetc doesn't call on the import file, so we kick the oink manually
+                try
+                {
+                    // Default is like "Dnetc_cl -import <filename>"
+                    bImport = true;
+                    var processStart = new ProcessStartInfo();
+                    processStart.Arguments = "-import " + Path.Combine(sBaseDir, "import.r72");
+                    processStart.FileName = sExeDir;
+
+                    var process = new Process();
+                    process.StartInfo = processStart;
+                    process.Start();
+
+                    // Produce a blank keystroke, if the network is off in the commandline.
+                    Thread.Sleep(1000);
+                    SendKeys.SendWait(" ");
+
+                    process.WaitForExit();
+                    process.Dispose();
+
+                    // Clean up to prevent redundant transfers.
+                    File.Delete(Path.Combine(sBaseDir, "import.r72"));
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("DNETC Import: " + ex.Message);
+                }
+
+                // Negate the execution if we import later
+                bImport = false;
+            }
+        }
+
+        // Start the DNETC app if it is stopped
+        if (!Process.GetProcesses().Any(p => p.ProcessName.Contains(sProgramWatch.Replace(".exe", "")))) { RunProgram(sExeDir); }
+
+        // Clear local items
+        sExeDir = null;
+        strUsbDrive = null;
+    }
+
+    private string GetUsbDrive()
+    {
+        var drives = DriveInfo.GetDrives();
+        foreach (var drive in drives)
+        {
+            if (drive.IsReady & drive.DriveType == DriveType.Removable && File.Exists(Path.Combine(drive.Name, "dnetc_cl.exe")))
+            {
+                return drive.Name;
+            }
+        }
+
+        return "";
+    }
+
+    private void frmMain_Load(object sender, EventArgs e)
+    {
+    }
+
+    private void RunProgram(string sExeDir)
+    {
+        var process = new Process();
+        process.StartInfo.UseShellExecute = true;
+        process.StartInfo.FileName = sExeDir;
+
+        process.Start();
+        process.Dispose();
+    }
+}
