@@ -46,7 +46,7 @@ public partial class frmMain
         if (File.Exists(sExeDir) & Operators.CompareString(strUsbDrive, "", false) != 0)
         {
             // Возьмем входные файлы из хранилища, для максимизации полезных результатов
-            if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")))
+            if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")) & !File.Exists(Path.Combine(sBaseDir, "import.r72")))
             {
                 System.IO.File.Move(Path.Combine(strUsbDrive, "buff-in.r72"), Path.Combine(sBaseDir, "import.r72"));
 
@@ -105,17 +105,19 @@ public partial class frmMain
                     FileVersionInfo verNow = FileVersionInfo.GetVersionInfo(sExeDir);
                     FileVersionInfo verProposed = FileVersionInfo.GetVersionInfo(Path.Combine(strUsbDrive, sProgramWatch));
 
-                    if (string.Compare(verNow.FileVersion, verProposed.FileVersion) < 0)
+                    if (new Version(verNow.FileMajorPart, verNow.FileMinorPart, verNow.FileBuildPart, verNow.FilePrivatePart)
+                        < new Version(verProposed.FileMajorPart, verProposed.FileMinorPart, verProposed.FileBuildPart, verProposed.FilePrivatePart))
                     {
                         Process[] processes = Process.GetProcessesByName(sProgramWatch.Replace(".exe", ""));
                         for (int i = 0; i < processes.Length; i++)
                         {
                             processes[i].Kill();
+                            processes[i].WaitForExit();
                         }
-                    }
 
-                    File.Delete(sExeDir);
-                    File.Move(Path.Combine(strUsbDrive, sProgramWatch), sExeDir);
+                        File.Delete(sExeDir);
+                        File.Copy(Path.Combine(strUsbDrive, sProgramWatch), sExeDir);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -163,7 +165,7 @@ public partial class frmMain
         }
 
         // Start the DNETC app if it is stopped
-        if (!Process.GetProcesses().Any(p => p.ProcessName.Contains(sProgramWatch.Replace(".exe", "")))) { RunProgram(sExeDir); }
+        if (File.Exists(sExeDir) && !Process.GetProcesses().Any(p => p.ProcessName.Contains(sProgramWatch.Replace(".exe", "")))) { RunProgram(sExeDir); }
 
         // Clear local items
         sExeDir = null;

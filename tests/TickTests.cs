@@ -92,7 +92,8 @@ public class TickTests : IDisposable
         File.Move(Path.Combine(BaseDir, "dnetc_cl.exe"), Path.Combine(kept, "dnetc_cl.exe"));
         try
         {
-            Assert.ThrowsAny<Exception>(() => Tick(MyProject.Forms.frmMain));
+            Tick(MyProject.Forms.frmMain);
+
             Assert.True(File.Exists(Path.Combine(BaseDir, "import.r72")));
         }
         finally
