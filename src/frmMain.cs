@@ -4,11 +4,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 public partial class frmMain
 {
@@ -40,15 +37,15 @@ public partial class frmMain
         // Убедимся что у нас есть флешка с dnetc.
         // Мы не заботимся о чем-либо другом
         string strUsbDrive = GetUsbDrive();
-        lblUsbDrive.Text = Operators.CompareString(strUsbDrive, "", false) == 0 ? "No thumb found" : strUsbDrive;
+        lblUsbDrive.Text = strUsbDrive == "" ? "No thumb found" : strUsbDrive;
         string sUSBDir;
 
-        if (File.Exists(sExeDir) & Operators.CompareString(strUsbDrive, "", false) != 0)
+        if (File.Exists(sExeDir) & strUsbDrive != "")
         {
             // Возьмем входные файлы из хранилища, для максимизации полезных результатов
             if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")) & !File.Exists(Path.Combine(sBaseDir, "import.r72")))
             {
-                System.IO.File.Move(Path.Combine(strUsbDrive, "buff-in.r72"), Path.Combine(sBaseDir, "import.r72"));
+                File.Move(Path.Combine(strUsbDrive, "buff-in.r72"), Path.Combine(sBaseDir, "import.r72"));
 
                 if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")))
                 {
@@ -60,20 +57,16 @@ public partial class frmMain
                 {
                     if (File.Exists(Path.Combine(sBaseDir, "buff-out.r72")))
                     {
+                        int i = 0;
+                        while (true)
                         {
-                            int i = 0;
-                            while (true)
+                            sUSBDir = Path.Combine(strUsbDrive, "buff-out" + (i > 0 ? "_" + i.ToString() : "") + ".r72");
+                            if (!File.Exists(sUSBDir))
                             {
-                                sUSBDir = Path.Combine(strUsbDrive, "buff-out" + (i > 0 ? "_" + Conversions.ToString(i) : "") + ".r72");
-                                if (!File.Exists(sUSBDir))
-                                {
-                                    System.IO.File.Move(Path.Combine(sBaseDir, "buff-out.r72"), sUSBDir);
-                                    break;
-                                }
-                                i = checked(i + 1);
+                                File.Move(Path.Combine(sBaseDir, "buff-out.r72"), sUSBDir);
+                                break;
                             }
-
-                            i = default;
+                            i++;
                         }
                     }
                 }
@@ -85,10 +78,9 @@ public partial class frmMain
                 // Move some logfiles too
                 try
                 {
-                    var withBlock = Directory.EnumerateFiles(sBaseDir, "*.log");
-                    foreach (string str in withBlock)
+                    foreach (string str in Directory.EnumerateFiles(sBaseDir, "*.log"))
                     {
-                        sUSBDir = Path.Combine(strUsbDrive, str.Substring(checked(str.LastIndexOf("\\") + 1)));
+                        sUSBDir = Path.Combine(strUsbDrive, str.Substring(str.LastIndexOf("\\") + 1));
                         File.Delete(sUSBDir);
                         File.Move(str, sUSBDir);
                     }
