@@ -40,10 +40,10 @@ public partial class frmMain
         lblUsbDrive.Text = strUsbDrive == "" ? "No thumb found" : strUsbDrive;
         string sUSBDir;
 
-        if (File.Exists(sExeDir) & strUsbDrive != "")
+        if (File.Exists(sExeDir) && strUsbDrive != "")
         {
             // Возьмем входные файлы из хранилища, для максимизации полезных результатов
-            if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")) & !File.Exists(Path.Combine(sBaseDir, "import.r72")))
+            if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")) && !File.Exists(Path.Combine(sBaseDir, "import.r72")))
             {
                 File.Move(Path.Combine(strUsbDrive, "buff-in.r72"), Path.Combine(sBaseDir, "import.r72"));
 
@@ -121,7 +121,7 @@ public partial class frmMain
         }
         else
         {
-            if (File.Exists(Path.Combine(sBaseDir, "import.r72")) & !bImport)
+            if (File.Exists(Path.Combine(sBaseDir, "import.r72")) && !bImport)
             {
                 // dnetc doesn't call on the import file, so we kick the oink manually
                 try
@@ -169,7 +169,7 @@ public partial class frmMain
         var drives = DriveInfo.GetDrives();
         foreach (var drive in drives)
         {
-            if (drive.IsReady & drive.DriveType == DriveType.Removable && File.Exists(Path.Combine(drive.Name, "dnetc_cl.exe")))
+            if (drive.IsReady && drive.DriveType == DriveType.Removable && File.Exists(Path.Combine(drive.Name, "dnetc_cl.exe")))
             {
                 return drive.Name;
             }
