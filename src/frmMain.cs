@@ -169,7 +169,7 @@ public partial class frmMain
         var drives = DriveInfo.GetDrives();
         foreach (var drive in drives)
         {
-            if (drive.IsReady && drive.DriveType == DriveType.Removable && File.Exists(Path.Combine(drive.Name, "dnetc_cl.exe")))
+            if (drive.IsReady && drive.DriveType == DriveType.Removable && File.Exists(Path.Combine(drive.Name, sProgramWatch)))
             {
                 return drive.Name;
             }
