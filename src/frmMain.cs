@@ -31,16 +31,16 @@ public partial class frmMain
             Directory.CreateDirectory(sBaseDir);
         }
 
-        // Prepare exe dir to run dnetc_cl
-        string sExeDir = Path.Combine(sBaseDir, sProgramWatch);
+        // Prepare exe path to run dnetc_cl
+        string sExePath = Path.Combine(sBaseDir, sProgramWatch);
 
         // Убедимся что у нас есть флешка с dnetc.
         // Мы не заботимся о чем-либо другом
         string strUsbDrive = GetUsbDrive();
         lblUsbDrive.Text = strUsbDrive == "" ? "No thumb found" : strUsbDrive;
-        string sUSBDir;
+        string sUSBPath;
 
-        if (File.Exists(sExeDir) && strUsbDrive != "")
+        if (File.Exists(sExePath) && strUsbDrive != "")
         {
             // Возьмем входные файлы из хранилища, для максимизации полезных результатов
             if (File.Exists(Path.Combine(strUsbDrive, "buff-in.r72")) && !File.Exists(Path.Combine(sBaseDir, "import.r72")))
@@ -60,10 +60,10 @@ public partial class frmMain
                         int i = 0;
                         while (true)
                         {
-                            sUSBDir = Path.Combine(strUsbDrive, "buff-out" + (i > 0 ? "_" + i.ToString() : "") + ".r72");
-                            if (!File.Exists(sUSBDir))
+                            sUSBPath = Path.Combine(strUsbDrive, "buff-out" + (i > 0 ? "_" + i.ToString() : "") + ".r72");
+                            if (!File.Exists(sUSBPath))
                             {
-                                File.Move(Path.Combine(sBaseDir, "buff-out.r72"), sUSBDir);
+                                File.Move(Path.Combine(sBaseDir, "buff-out.r72"), sUSBPath);
                                 break;
                             }
                             i++;
@@ -80,9 +80,9 @@ public partial class frmMain
                 {
                     foreach (string str in Directory.EnumerateFiles(sBaseDir, "*.log"))
                     {
-                        sUSBDir = Path.Combine(strUsbDrive, str.Substring(str.LastIndexOf("\\") + 1));
-                        File.Delete(sUSBDir);
-                        File.Move(str, sUSBDir);
+                        sUSBPath = Path.Combine(strUsbDrive, str.Substring(str.LastIndexOf("\\") + 1));
+                        File.Delete(sUSBPath);
+                        File.Move(str, sUSBPath);
                     }
                 }
                 catch (Exception ex)
@@ -90,11 +90,11 @@ public partial class frmMain
                     Console.WriteLine("Move logfiles: " + ex.Message);
                 }
 
-                sUSBDir = null;
+                sUSBPath = null;
 
                 try
                 {
-                    FileVersionInfo verNow = FileVersionInfo.GetVersionInfo(sExeDir);
+                    FileVersionInfo verNow = FileVersionInfo.GetVersionInfo(sExePath);
                     FileVersionInfo verProposed = FileVersionInfo.GetVersionInfo(Path.Combine(strUsbDrive, sProgramWatch));
 
                     if (new Version(verNow.FileMajorPart, verNow.FileMinorPart, verNow.FileBuildPart, verNow.FilePrivatePart)
@@ -107,8 +107,8 @@ public partial class frmMain
                             processes[i].WaitForExit();
                         }
 
-                        File.Delete(sExeDir);
-                        File.Copy(Path.Combine(strUsbDrive, sProgramWatch), sExeDir);
+                        File.Delete(sExePath);
+                        File.Copy(Path.Combine(strUsbDrive, sProgramWatch), sExePath);
                     }
                 }
                 catch (Exception ex)
@@ -130,7 +130,7 @@ public partial class frmMain
                     bImport = true;
                     var processStart = new ProcessStartInfo();
                     processStart.Arguments = "-import " + Path.Combine(sBaseDir, "import.r72");
-                    processStart.FileName = sExeDir;
+                    processStart.FileName = sExePath;
 
                     var process = new Process();
                     process.StartInfo = processStart;
@@ -157,10 +157,10 @@ public partial class frmMain
         }
 
         // Start the DNETC app if it is stopped
-        if (File.Exists(sExeDir) && !Process.GetProcesses().Any(p => p.ProcessName.Contains(sProgramWatch.Replace(".exe", "")))) { RunProgram(sExeDir); }
+        if (File.Exists(sExePath) && !Process.GetProcesses().Any(p => p.ProcessName.Contains(sProgramWatch.Replace(".exe", "")))) { RunProgram(sExePath); }
 
         // Clear local items
-        sExeDir = null;
+        sExePath = null;
         strUsbDrive = null;
     }
 
@@ -182,11 +182,11 @@ public partial class frmMain
     {
     }
 
-    private void RunProgram(string sExeDir)
+    private void RunProgram(string sExePath)
     {
         var process = new Process();
         process.StartInfo.UseShellExecute = true;
-        process.StartInfo.FileName = sExeDir;
+        process.StartInfo.FileName = sExePath;
 
         process.Start();
         process.Dispose();
